@@ -15,7 +15,7 @@ public class Player
         // therefore starts all eight resources and rates at 0.
         decimal[] defultvalues = new decimal[] { Crystal, CrystalProSpeed, Gas, GasProSpeed, Larve, LarveProSpeed, Territory, TerritoryProSpeed };
 
-        string filepath = "C:\\Users\\Administrator\\Desktop\\datasave\\changedata.txt";
+        string filepath = Application.persistentDataPath + "//" + "changedata.txt";
         Crystal = 0; CrystalProSpeed = 0; Gas = 0; GasProSpeed = 0; Larve = 0; LarveProSpeed = 0; Territory = 0; TerritoryProSpeed = 0;
         if (File.Exists(filepath))
         {
@@ -55,7 +55,7 @@ public class Player
         }
 
         //建筑等级表
-        string basebuildlevelpath = "C:\\Users\\Administrator\\Desktop\\datasave\\basebuildlevel.txt";
+        string basebuildlevelpath = Application.persistentDataPath + "//" + "basebuildlevel.txt";
         Dictionary<string, Dictionary<string, string>> basebuildlevel = ReadSaveText(basebuildlevelpath);
         BaseBuildLevel = new Dictionary<string, BaseBuildLevel>();
         foreach (var item in basebuildlevel)
