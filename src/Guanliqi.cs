@@ -21,6 +21,7 @@ public class Guanliqi : MonoBehaviour
 	public GameObject shuijing;
 	public GameObject lingtu;
 	public GameObject chongchao;
+	public GameObject message;//消息预设
 	double shuijingdata;
 	double youchondata = 200;
 	double youchongspeed;
@@ -174,5 +175,6 @@ public class Guanliqi : MonoBehaviour
 
 	public void ShowMsg()
 	{	
+		NGUITools.AddChild(gameObject, message);
 	}
 }
