@@ -335,8 +335,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frameCount++;
-			foreach (MonoBehaviour b in Running().Where(b => !b.started))
+			foreach (MonoBehaviour b in Running())
 			{
+				if (!Runs(b) || b.started) continue;
 				b.started = true;
 				b.Send("Start");
 			}
