@@ -22,9 +22,9 @@ public class GameManager : MonoBehaviour {
 	void Start () {
 		
 		
-		terranPic.color = new Color(128,128,128);
-		protossPic.color = new Color(128,128,128);
-		zergPic.color = new Color(128,128,128);
+		terranPic.color = new Color(0.5f,0.5f,0.5f);
+		protossPic.color = new Color(0.5f,0.5f,0.5f);
+		zergPic.color = new Color(0.5f,0.5f,0.5f);
 		
 		// Stays disabled until one of the race handlers enables it, so a race must be picked
 		// before starting.

@@ -67,10 +67,6 @@ public class Guanliqi : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Runs once per frame, so the amounts grow by the per-frame speed each frame. The labels
-		// show speed times 50 as a per-second rate.
-		shuijingdata += shuijingspeed;
-		youchondata += youchongspeed;
 		shuijinglbl.text = "水晶\n数量个" + shuijingdata + "\n生产速度：" + (shuijingspeed*50).ToString() + "个/秒";
 		youchonglbl.text = "幼虫\n数量只" + youchondata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒";
 		shuijingshengchanlbl.text = "水晶生产信息\n总数量：    " + shuijingdata + "\n生产速度：    " + (shuijingspeed*50)+"个/秒\n生产加成：    0%";
@@ -80,9 +76,12 @@ public class Guanliqi : MonoBehaviour
 
 	}
 
+	// Runs at the fixed timestep, 50 times a second whatever the frame rate, so the labels show
+	// speed times 50 as the per-second rate.
 	void FixedUpdate()
 	{
-
+		shuijingdata += shuijingspeed;
+		youchondata += youchongspeed;
 
 	}
 
@@ -145,7 +144,7 @@ public class Guanliqi : MonoBehaviour
 		if(youchondata >= 150)
 		{
 			youchondata -= 150;	
-			// Adds 1 per frame, shown as +50 per second.
+			// Adds 1 per fixed step, shown as +50 per second.
 			shuijingspeed += 1;
 			shuijingkuang += 1;
 			shuijingshengchanlbl.text = "水晶生产信息\n总数量" + shuijingdata + "\n生产速度：" + (shuijingspeed*50)+"个/秒\n生产加成    0%";
@@ -163,7 +162,7 @@ public class Guanliqi : MonoBehaviour
 		if(shuijingdata >= 2000)
 		{
 			shuijingdata -= 2000;
-			// 0.02 per frame times 50 gives the +1 larva per second promised on the build label.
+			// 0.02 per fixed step times 50 gives the +1 larva per second promised on the build label.
 			youchongspeed += 0.02;
 			chongchaokuang += 1;
 			chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchondata + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";	

@@ -182,9 +182,8 @@ public class NewPlayer : MonoBehaviour
 		}
 		//读取 系统道具数量 数据
 		if (!File.Exists (serverPath+"itemNum.txt")) {
-			// No save follows this seed, so on the next launch this branch runs again and item
-			// counts are reseeded from the bundled table.
 			LoadSaveDataItemNum(linshi_path+"itemNum",!readMethod);
+			SaveDataItemNum(serverPath+"itemNum.txt");
 		}else{
 			LoadSaveDataItemNum(serverPath+"itemNum.txt",readMethod);
 		}
@@ -278,9 +277,9 @@ public class NewPlayer : MonoBehaviour
 		string[] lines = text.text.Split(new string[]{"\r\n"},System.StringSplitOptions.RemoveEmptyEntries);
 		for(int i=0;i<lines.Length;i++)
 		{
-			// Trim also strips leading tabs, so a row that starts with an empty first cell is
-			// shifted left instead of being skipped by the check below.
-			lines[i]=lines[i].Trim ();
+			// Only the end is trimmed, so a row that starts with an empty first cell is still
+			// skipped by the check below.
+			lines[i]=lines[i].TrimEnd ();
 		}
 		string[] keyrow = lines[0].Split('\t');
 		int keycount = keyrow.Length; 
@@ -315,7 +314,7 @@ public class NewPlayer : MonoBehaviour
 		string[] toalltext= File.ReadAllLines(filepath);
 			for(int i=0;i<toalltext.Length;i++)
 			{
-			toalltext[i]=toalltext[i].Trim ();
+			toalltext[i]=toalltext[i].TrimEnd ();
 			}
 		var table = new Dictionary< string,Dictionary<string,string> >();
 		if (toalltext == null)
@@ -1049,9 +1048,11 @@ public class NewPlayer : MonoBehaviour
 	//---------------------------存档-----
 	public void Baocunshuju(){
 		SaveDataCrystalKuang(serverPath+"crystalkuang.txt");
+		SaveDataLarvaekuang(serverPath+"larvaekuang.txt");
 		SaveDataGaskuang(serverPath+"gaskuang.txt");
 		SaveDataKnowledgekuang(serverPath+"knowledgekuang.txt");
 		SaveDataArmRaceNum(serverPath+"armRaceNum.txt");
+		SaveDataItemNum(serverPath+"itemNum.txt");
 		SaveDataIsStageClear(serverPath+"isStageClear.txt");
 		SaveDataPopuTypekuang(serverPath+"popuTypekuang.txt");
 		SaveDataResource(serverPath+"resource.txt");
@@ -1066,9 +1067,11 @@ public class NewPlayer : MonoBehaviour
 	/// </summary>
 	void OnApplicationQuit() {
 		SaveDataCrystalKuang(serverPath+"crystalkuang.txt");
+		SaveDataLarvaekuang(serverPath+"larvaekuang.txt");
 		SaveDataGaskuang(serverPath+"gaskuang.txt");
 		SaveDataKnowledgekuang(serverPath+"knowledgekuang.txt");
 		SaveDataArmRaceNum(serverPath+"armRaceNum.txt");
+		SaveDataItemNum(serverPath+"itemNum.txt");
 		SaveDataIsStageClear(serverPath+"isStageClear.txt");
 		SaveDataPopuTypekuang(serverPath+"popuTypekuang.txt");
 		SaveDataResource(serverPath+"resource.txt");
@@ -1134,6 +1137,18 @@ public class NewPlayer : MonoBehaviour
 		File.WriteAllLines(filepath,text);
 	}
 	//---------事件---------
+	//1.获得道具
+	void SaveDataItemNum(string filepath)
+	{
+		int p = 1;
+		string[] text =new string[ItemNum.Count+1];
+		text[0]="itemID\tnum";
+		foreach(KeyValuePair<int,ItemNum> intr in ItemNum){
+			text[p]=intr.Value.itemID+"\t"+intr.Value.num;
+			p++;
+		}
+		File.WriteAllLines(filepath,text);
+	}
 	//3.种族兵种数量
 	void  SaveDataArmRaceNum(string filepath)
 	{
@@ -1180,10 +1195,7 @@ public class NewPlayer : MonoBehaviour
 		string[] text =new string[Resource.Count+1];
 		text[0]="resID\tname\tresBtnName\tnum\tincrementSpeed";
 		foreach(KeyValuePair<int,Resource> intr in Resource){
-			// num is cast to int, so the fractional part is dropped on save. Example: 12.7 is
-			// written as 12. A num larger than int.MaxValue throws OverflowException on the cast;
-			// incrementSpeed is written in full.
-			text[p]=intr.Value.resID+"\t"+intr.Value.name+"\t"+intr.Value.resBtnName+"\t"+(int)(intr.Value.num)+"\t"+intr.Value.incrementSpeed;
+			text[p]=intr.Value.resID+"\t"+intr.Value.name+"\t"+intr.Value.resBtnName+"\t"+intr.Value.num+"\t"+intr.Value.incrementSpeed;
 			p++;
 		}
 		File.WriteAllLines(filepath,text);
@@ -1196,8 +1208,7 @@ public class NewPlayer : MonoBehaviour
 		text[0]="popuTypeID\tname\tnum";
 		
 		foreach(KeyValuePair<int,PopulationNum> intr in PopulationNum){
-			// Population counts are cast to int the same way; for example, 3.9 is saved as 3.
-			text[p]=intr.Value.popuTypeID+"\t"+intr.Value.name+"\t"+(int)(intr.Value.num);
+			text[p]=intr.Value.popuTypeID+"\t"+intr.Value.name+"\t"+intr.Value.num;
 		
 			p++;
 		}

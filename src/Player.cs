@@ -56,7 +56,8 @@ public class Player
 
         //建筑等级表
         string basebuildlevelpath = Application.persistentDataPath + "//" + "basebuildlevel.txt";
-        Dictionary<string, Dictionary<string, string>> basebuildlevel = ReadSaveText(basebuildlevelpath);
+        // Until a save holds the building levels, they come from the game's own table.
+        Dictionary<string, Dictionary<string, string>> basebuildlevel = File.Exists(basebuildlevelpath) ? ReadSaveText(basebuildlevelpath) : ReadText("basebuildlevel");
         BaseBuildLevel = new Dictionary<string, BaseBuildLevel>();
         foreach (var item in basebuildlevel)
         {
@@ -133,7 +134,7 @@ public class Player
             // Trimming removes the trailing tab that WriteText puts on every line. For example,
             // "name\tnums\t" becomes "name\tnums", which gives two keys instead of three with an
             // empty last one.
-            fileLines[i] = fileLines[i].Trim();
+            fileLines[i] = fileLines[i].TrimEnd();
         }
         Dictionary<string, Dictionary<string, string>> newtable = new Dictionary<string, Dictionary<string, string>>();
         if (fileLines == null || fileLines.Length == 0) { return newtable; }

@@ -296,7 +296,10 @@ namespace UnityEngine
 	// The Unity player's loop, driven by the host: the build settings' scenes, frames and quit.
 	public static class Engine
 	{
-		public const int framesPerSecond = 50;
+		public static int framesPerSecond = 50;
+		// Unity's default fixed timestep, 0.02 s. fixedBudget carries the part of a step left over.
+		const int fixedStepsPerSecond = 50;
+		static int fixedBudget;
 		public static readonly List<Action> scenes = new List<Action>();
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static int frameCount;
@@ -330,8 +333,8 @@ namespace UnityEngine
 			return objects.FirstOrDefault(o => o.name == name);
 		}
 
-		// Start once before a behaviour's first Update, then Update, the invokes that are due,
-		// LateUpdate, and the objects destroyed during the frame.
+		// Start once before a behaviour's first Update, then the fixed steps that are due, Update,
+		// the invokes that are due, LateUpdate, and the objects destroyed during the frame.
 		public static void Frame()
 		{
 			frameCount++;
@@ -341,6 +344,8 @@ namespace UnityEngine
 				b.started = true;
 				b.Send("Start");
 			}
+			for (fixedBudget += fixedStepsPerSecond; fixedBudget >= framesPerSecond; fixedBudget -= framesPerSecond)
+				foreach (MonoBehaviour b in Running()) if (Runs(b) && b.started) b.Send("FixedUpdate");
 			foreach (MonoBehaviour b in Running()) if (Runs(b) && b.started) b.Send("Update");
 			foreach (Invoke i in invokes.ToList())
 			{

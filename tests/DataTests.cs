@@ -10,12 +10,11 @@ using Xunit;
 
 public class DataTests
 {
-	// A save folder of the test's own, holding the save file that the game ships.
+	// An empty save folder of the test's own, as on a first launch.
 	public static string SaveFolder()
 	{
 		string path = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid());
 		Directory.CreateDirectory(path);
-		File.Copy(Path.Combine(AppContext.BaseDirectory, "save", "basebuildlevel.txt"), Path.Combine(path, "basebuildlevel.txt"));
 		Environment.SetEnvironmentVariable("GAME_SAVE_DIR", path);
 		return path;
 	}
@@ -28,7 +27,7 @@ public class DataTests
 	}
 
 	[Fact]
-	public void FirstLaunchSeedsFromTheTablesAndWritesEverySaveButItemNum()
+	public void FirstLaunchSeedsFromTheTablesAndWritesEverySave()
 	{
 		string save = SaveFolder();
 		NewPlayer player = Launch();
@@ -38,7 +37,7 @@ public class DataTests
 		Assert.Equal("指挥官", player.name);
 		Assert.Single(player.ItemNum);
 		Assert.Equal(8m, player.populationShuliang);
-		Assert.Equal(new[] { "armRaceNum.txt", "basebuildlevel.txt", "crystalkuang.txt", "gaskuang.txt", "isStageClear.txt", "knowledgekuang.txt", "larvaekuang.txt",
+		Assert.Equal(new[] { "armRaceNum.txt", "crystalkuang.txt", "gaskuang.txt", "isStageClear.txt", "itemNum.txt", "knowledgekuang.txt", "larvaekuang.txt",
 			"popuTypekuang.txt", "populationNum.txt", "resource.txt", "scienceTypePositionScienceID.txt", "systemdata.txt" },
 			Directory.GetFiles(save).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
 	}
@@ -75,14 +74,20 @@ public class DataTests
 		string save = SaveFolder();
 		NewPlayer player = Launch();
 		player.Resource[2].num = 12.7m;
+		player.Resource[3].num = 3000000000m;
+		player.LarvaeKuang[1].num = 2;
+		player.ItemNum[1].num = 3;
 		player.Baocunshuju();
-		Assert.Contains("2\t水晶数量\t水晶\t12\t0", File.ReadAllLines(Path.Combine(save, "resource.txt")));
+		Assert.Contains("2\t水晶数量\t水晶\t12.7\t0", File.ReadAllLines(Path.Combine(save, "resource.txt")));
 		player.PopulationNum[1].num = 6.9m;
 		player.Systemdata["cultureLV"].value = "4";
 		Engine.Quit();
 		NewPlayer later = Launch();
-		Assert.Equal(12m, later.Crystal);
-		Assert.Equal(11m, later.populationShuliang);
+		Assert.Equal(12.7m, later.Crystal);
+		Assert.Equal(3000000000m, later.Larve);
+		Assert.Equal(2m, later.LarvaeKuang[1].num);
+		Assert.Equal(3m, later.ItemNum[1].num);
+		Assert.Equal(11.9m, later.populationShuliang);
 		Assert.Equal(4, later.culturelv);
 	}
 

@@ -43,7 +43,7 @@ public class SceneTests
 	{
 		DataTests.SaveFolder();
 		Program.Start();
-		Assert.Equal(128f, Find("zergPic").GetComponent<UITexture>().color.r);
+		Assert.Equal(0.5f, Find("zergPic").GetComponent<UITexture>().color.r);
 		Assert.False(Find("startbtn").GetComponent<UIButton>().isEnabled);
 		Play("startbtn");
 		Assert.NotNull(Find("GameManager"));
@@ -104,6 +104,12 @@ public class SceneTests
 		Engine.Frame();
 		Assert.Equal(crystals + 1, Amount("shuijinglbl"));
 		Assert.EndsWith("生产速度：50个/秒", Text("shuijinglbl"));
+		// Production keeps to the fixed step at another frame rate.
+		crystals = Amount("shuijinglbl");
+		Engine.framesPerSecond = 100;
+		try { Play("wait 1"); }
+		finally { Engine.framesPerSecond = 50; }
+		Assert.Equal(crystals + 50, Amount("shuijinglbl"));
 
 		Play("shuijingback", "chongchaobtn", "chongchaokuangbtn");
 		Assert.Contains("建造数量：0/120", Text("chongchaokuanglbl"));
