@@ -23,7 +23,7 @@ public class Guanliqi : MonoBehaviour
 	public GameObject chongchao;
 	public GameObject message;//消息预设
 	double shuijingdata;
-	double youchondata = 200;
+	double youchongdata = 200;
 	double youchongspeed;
 	double shuijingspeed;
 	double lingtuspeed;
@@ -50,10 +50,10 @@ public class Guanliqi : MonoBehaviour
 
 		player = new Player();
 		shuijinglbl.text = "水晶\n数量个" + shuijingdata + "\n生产速度：" + (shuijingspeed*50).ToString() + "个/秒";
-		youchonglbl.text = "幼虫\n数量只" + youchondata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒";
+		youchonglbl.text = "幼虫\n数量只" + youchongdata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒";
 		shuijingshengchanlbl.text = "水晶生产信息\n总数量：    " + shuijingdata + "\n生产速度：    " + (shuijingspeed*50)+"个/秒\n生产加成：    0%";
 		shuijingkuanglbl.text = "开采效果：水晶生产速度+50个/秒\n开采数量" + shuijingkuang+ "/120\n开采消耗：幼虫x150只";
-		chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchondata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";
+		chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchongdata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";
 		chongchaokuanglbl.text = "建造效果：幼虫生产速度+1只/秒"+"\n建造数量："+ chongchaokuang+"/120"+"\n建造消耗：水晶x2000个";
 		dramalist = dramalbl.GetComponent<UITextList>();
 
@@ -68,10 +68,10 @@ public class Guanliqi : MonoBehaviour
 	void Update () 
 	{
 		shuijinglbl.text = "水晶\n数量个" + shuijingdata + "\n生产速度：" + (shuijingspeed*50).ToString() + "个/秒";
-		youchonglbl.text = "幼虫\n数量只" + youchondata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒";
+		youchonglbl.text = "幼虫\n数量只" + youchongdata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒";
 		shuijingshengchanlbl.text = "水晶生产信息\n总数量：    " + shuijingdata + "\n生产速度：    " + (shuijingspeed*50)+"个/秒\n生产加成：    0%";
 		shuijingkuanglbl.text = "开采效果：水晶生产速度+50个/秒\n开采数量" + shuijingkuang+ "/120\n开采消耗：幼虫x150只";
-		chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchondata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";
+		chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchongdata.ToString("0") + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";
 		chongchaokuanglbl.text = "建造效果：幼虫生产速度+1只/秒"+"\n建造数量："+ chongchaokuang+"/120"+"\n建造消耗：水晶x2000个";
 
 	}
@@ -81,7 +81,7 @@ public class Guanliqi : MonoBehaviour
 	void FixedUpdate()
 	{
 		shuijingdata += shuijingspeed;
-		youchondata += youchongspeed;
+		youchongdata += youchongspeed;
 
 	}
 
@@ -141,9 +141,9 @@ public class Guanliqi : MonoBehaviour
 	public void ShuijingkuangClick()
 	{
 		// With fewer than 150 larvae the click does nothing.
-		if(youchondata >= 150)
+		if(youchongdata >= 150)
 		{
-			youchondata -= 150;	
+			youchongdata -= 150;	
 			// Adds 1 per fixed step, shown as +50 per second.
 			shuijingspeed += 1;
 			shuijingkuang += 1;
@@ -165,7 +165,7 @@ public class Guanliqi : MonoBehaviour
 			// 0.02 per fixed step times 50 gives the +1 larva per second promised on the build label.
 			youchongspeed += 0.02;
 			chongchaokuang += 1;
-			chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchondata + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";	
+			chongchaoshengchanlbl.text = "幼虫生产信息\n总数量" + youchongdata + "\n生产速度：" + (youchongspeed*50).ToString("0") + "只/秒\n生产加成    0%";	
 		}
 		else
 		{
