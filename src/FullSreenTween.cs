@@ -42,7 +42,7 @@ public class FullSreenTween : MonoBehaviour {
 		
 		//生成新手继续提示1
 		go =NGUITools.AddChild(FullScreenTween, clickContinueTips);
-		// The hint is cloned under FullScreenTween, so destroying that panel in EndButon2 also
+		// The hint is cloned under FullScreenTween, so destroying that panel in EndButton2 also
 		// removes it.
 		go.transform.localPosition = new Vector3(2, -580, 0);
 		go.name = "clickContinueTips";
@@ -71,13 +71,13 @@ public class FullSreenTween : MonoBehaviour {
 		// label4 typing ends and click closes the panel.
 		EventDelegate.Add(label1.GetComponent<TweenAlpha>().onFinished, TweenControl);
 		//在1播放动画完成后，显示按钮3，开启按钮3点击功能。
-		EventDelegate.Add(label3.GetComponent<TypewriterEffect>().onFinished, TrirdControl);
-		EventDelegate.Add(label4.GetComponent<TypewriterEffect>().onFinished, FouControl);
+		EventDelegate.Add(label3.GetComponent<TypewriterEffect>().onFinished, ThirdControl);
+		EventDelegate.Add(label4.GetComponent<TypewriterEffect>().onFinished, FourthControl);
 
 		
 		//按钮点击事件
-        UIEventListener.Get(label3).onClick = EndButon1;
-        UIEventListener.Get(label4).onClick = EndButon2;
+        UIEventListener.Get(label3).onClick = EndButton1;
+        UIEventListener.Get(label4).onClick = EndButton2;
             
 	}
 	
@@ -97,14 +97,14 @@ public class FullSreenTween : MonoBehaviour {
 
 	
 	// Tween完成后激活按钮
-	void TrirdControl()
+	void ThirdControl()
 	{
 		label3.GetComponent<UIButton>().isEnabled = true;
 		//显示新手继续提示
 		go.SetActive(true);
 
 	}
-	void FouControl()
+	void FourthControl()
 	{
 		label4.GetComponent<UIButton>().isEnabled =true;
 		//显示新手继续提示
@@ -113,7 +113,7 @@ public class FullSreenTween : MonoBehaviour {
 		
 	}
 	// 结束1 激活2
-	void EndButon1(GameObject button)
+	void EndButton1(GameObject button)
 	{
 		 label3.SetActive(false);  
     	 label4.SetActive(true); 
@@ -123,7 +123,7 @@ public class FullSreenTween : MonoBehaviour {
 		
 	}
 	
-	void EndButon2(GameObject button)
+	void EndButton2(GameObject button)
 	{
     	//抹杀这个全屏动画
     	Destroy(FullScreenTween);
