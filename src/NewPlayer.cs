@@ -643,10 +643,9 @@ public class NewPlayer : MonoBehaviour
 			Table_crytalproduct =new Dictionary<int, Crytalproduct>();
 			foreach(KeyValuePair<string,Dictionary<string,string>> intr in table){
 				Crytalproduct crystalproduct_item=new Crytalproduct();	
-				// The same row dictionary as intr.Value, looked up again by key.
-				crystalproduct_item.crystalMineralsID=System.Convert.ToInt32(table[intr.Key]["crystalMineralsID"]);
-				crystalproduct_item.name=table[intr.Key]["name"];
-				crystalproduct_item.crystalSpeed=System.Convert.ToDecimal(table[intr.Key]["crystalSpeed"]);
+				crystalproduct_item.crystalMineralsID=System.Convert.ToInt32(intr.Value["crystalMineralsID"]);
+				crystalproduct_item.name=intr.Value["name"];
+				crystalproduct_item.crystalSpeed=System.Convert.ToDecimal(intr.Value["crystalSpeed"]);
 				crystalproduct_item.text=intr.Value["text"];	
 				crystalproduct_item.desc=intr.Value["desc"];
 				crystalproduct_item.popuTypeID=System.Convert.ToInt32(intr.Value["popuTypeID"]);
